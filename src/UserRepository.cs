@@ -104,7 +104,7 @@ namespace IslamicPorta.Models
                     qq.like = 1;
                 else
                     qq.like = qq.like + 1;
-                db.Entry(qq).State = System.Data.EntityState.Modified;
+                db.Entry(qq).State = System.Data.Entity.EntityState.Modified;
                 db.SaveChanges();
             }
         }
