@@ -1,0 +1,1 @@
+<%@ Application Inherits="IslamicPorta.MvcApplication" Language="C#" %>
