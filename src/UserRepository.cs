@@ -89,6 +89,7 @@ namespace IslamicPorta.Models
             using (DbEntities2 db = new DbEntities2())
             {
                 like q = db.likes.First(x => x.likeid == l.likeid);
+                db.questions.First(x => x.qid == q.qid).like--;
                 db.likes.Remove(q);
                 db.SaveChanges();
             }

@@ -1,4 +1,4 @@
--- The tables behind DbEntities2; runs again on an existing database
+-- The tables behind DbEntities2
 CREATE TABLE IF NOT EXISTS admin (aid INTEGER PRIMARY KEY, aname TEXT, acity TEXT, aemail TEXT, apassword TEXT);
 CREATE TABLE IF NOT EXISTS answer (aid INTEGER PRIMARY KEY, qid INT, answer TEXT, ansdate DATETIME, uid INT NOT NULL);
 CREATE TABLE IF NOT EXISTS "like" (likeid INTEGER PRIMARY KEY, qid INT, uid INT, question TEXT);

@@ -76,6 +76,7 @@ namespace IslamicPorta.Tests
             Assert.Equal(new object[] { 1, 1, "a?" }, new object[] { l.uid, l.qid, l.question });
             repository.DeleteLike(l);
             Assert.Empty(Rows(db => db.likes));
+            Assert.Equal(1, Rows(db => db.questions)[0].like);
         }
     }
 }

@@ -12,9 +12,7 @@ namespace IslamicPorta.Controllers
         public JsonResult IsValidEmail(string email)
         {
             using (DbEntities2 db = new DbEntities2())
-            {
                 return Json(!db.users.Any(x => x.email == email), JsonRequestBehavior.AllowGet);
-            }
         }
 
         // Registers the user when the form keeps the rules, and answers the broken ones
