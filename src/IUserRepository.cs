@@ -6,10 +6,10 @@ namespace IslamicPorta.Models
     {
         void SaveUser(user u);
         void DeleteUser(int id);
-        void DeleteQuestion(int i);
-        void DeleteAnswer(answer u);
-        void SaveAnswer(answer a, string s);
-        void PostQuestion(string s1, string s2, user u);
+        void DeleteQuestion(int questionId);
+        void DeleteAnswer(answer a);
+        void SaveAnswer(answer a, string ans);
+        void PostQuestion(string title, string question, user u);
         void AddLike(question q);
         void LikeQuestion(user u, question q);
         void DeleteLike(like l);

@@ -15,7 +15,7 @@ namespace IslamicPorta.Controllers
                 return Json(!db.users.Any(x => x.email == email), JsonRequestBehavior.AllowGet);
         }
 
-        // Registers the user when the form keeps the rules, and answers the broken ones
+        // Registers a valid user, or answers the broken rules
         [HttpPost]
         public JsonResult SaveUser(user u)
         {
