@@ -34,8 +34,8 @@ namespace IslamicPorta.Models
         {
             using (DbEntities2 db = new DbEntities2())
             {
-                user a = db.users.First(x => x.uid == id);
-                db.users.Remove(a);
+                user u = db.users.First(x => x.uid == id);
+                db.users.Remove(u);
                 db.SaveChanges();
             }
         }
@@ -50,9 +50,9 @@ namespace IslamicPorta.Models
                 //deleting the answer
                 var allAnswer = db.answers.Where(x => x.qid == q.qid);
 
-                foreach (var ques in allAnswer)
+                foreach (var ans in allAnswer)
                 {
-                    db.answers.Remove(ques);
+                    db.answers.Remove(ans);
                 }
 
                 db.SaveChanges();
@@ -77,8 +77,8 @@ namespace IslamicPorta.Models
         {
             using (DbEntities2 db = new DbEntities2())
             {
-                answer q = db.answers.First(x => x.aid == a.aid);
-                db.answers.Remove(q);
+                answer aa = db.answers.First(x => x.aid == a.aid);
+                db.answers.Remove(aa);
                 db.SaveChanges();
             }
         }
@@ -88,9 +88,9 @@ namespace IslamicPorta.Models
         {
             using (DbEntities2 db = new DbEntities2())
             {
-                like q = db.likes.First(x => x.likeid == l.likeid);
-                db.questions.First(x => x.qid == q.qid).like--;
-                db.likes.Remove(q);
+                like li = db.likes.First(x => x.likeid == l.likeid);
+                db.questions.First(x => x.qid == li.qid).like--;
+                db.likes.Remove(li);
                 db.SaveChanges();
             }
         }
